@@ -563,6 +563,30 @@ namespace OffsetEditor
             }
         }
 
+        /// <summary>
+        /// Writes the layout Form1_Load reads: one "1"/"0" per checkbox, then red, green and blue
+        /// of the point colour. The copy under "Offset Editor" is written when it exists, since
+        /// Form1_Load prefers it.
+        /// </summary>
+        void SaveSettings()
+        {
+            string settings = "";
+            int item = 0;
+            while (item < CheckBox.Items.Count)
+            {
+                settings = (settings + (CheckBox.GetItemChecked(item) ? "1" : "0"));
+                item = (item + 1);
+            }
+            string path = @"./Settings.dat";
+            if (System.IO.File.Exists(@"./Offset Editor/Settings.dat"))
+            {
+                path = @"./Offset Editor/Settings.dat";
+            }
+            System.IO.StreamWriter writer = new System.IO.StreamWriter(path);
+            writer.Write(settings + "\n" + ColorBox.BackColor.R + "\n" + ColorBox.BackColor.G + "\n" + ColorBox.BackColor.B + "\n");
+            writer.Close();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
@@ -706,12 +730,12 @@ namespace OffsetEditor
                                     }
                                     offsetIndex = (offsetIndex + 1);
                                 }
-                                // Vectors with no matching entry copy the line at lineIndex.
-                                // Outside the selected object nothing is added after the header,
-                                // so those X/Y lines pass through the generic branch below.
+                                // Vectors with no matching entry put the line at lineIndex back
+                                // in place of the rewritten header. Their X/Y lines, like those
+                                // outside the selected object, pass through the generic branch.
                                 if ((notFound == true))
                                 {
-                                    output = (output + (ini.Lines[lineIndex] + System.Environment.NewLine));
+                                    output = (output.Remove(output.LastIndexOf("\t" + Parse.Lines[0] + " = Vector")) + (ini.Lines[lineIndex] + System.Environment.NewLine));
                                 }
                             }
                         }
@@ -1346,13 +1370,13 @@ namespace OffsetEditor
                                 }
                                 offsetIndex = (offsetIndex + 1);
                             }
-                            // An unmatched Vector inside the object keeps its original line under
-                            // the rewritten header.
+                            // An unmatched Vector inside the object keeps its original line in
+                            // place of the rewritten header.
                             if ((notFound == true))
                             {
                                 if ((inGib == false))
                                 {
-                                    output = (output + (ini.Lines[lineIndex] + System.Environment.NewLine));
+                                    output = (output.Remove(output.LastIndexOf("\t" + Parse.Lines[0] + " = Vector")) + (ini.Lines[lineIndex] + System.Environment.NewLine));
                                 }
                                 else
                                 {
