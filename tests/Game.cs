@@ -106,7 +106,7 @@ class Game : IDisposable
     /// <summary>
     /// Opens Test.rte/Test.ini through the menu and chooses the object at index.
     /// </summary>
-    public void Choose(int index)
+    public void OpenTestIniAndChoose(int index)
     {
         Answer(() => Get<ToolStripMenuItem>("openIniToolStripMenuItem").PerformClick(), Choose(Path.Combine(Dir, "Test.rte/Test.ini")));
         Get<ComboBox>("comboBox1").SelectedIndex = index;

@@ -34,7 +34,8 @@ public class JobTests
     {
         using (Game game = new Game())
         {
-            CheckedListBox boxes = game.Start().Controls.OfType<CheckedListBox>().Single();
+            game.Start();
+            CheckedListBox boxes = game.Get<CheckedListBox>("CheckBox");
             boxes.SetItemChecked(0, true);
             boxes.SetItemChecked(2, true);
             boxes.SetItemChecked(3, false);
@@ -42,17 +43,20 @@ public class JobTests
             Assert.Equal("1010\n255\n0\n0\n", File.ReadAllText("Settings.dat"));
 
             game.Form.Dispose();
-            boxes = game.Start().Controls.OfType<CheckedListBox>().Single();
+            game.Start();
+            boxes = game.Get<CheckedListBox>("CheckBox");
             Assert.Equal(new[] { 0, 2 }, boxes.CheckedIndices.Cast<int>());
 
             Directory.CreateDirectory("Offset Editor");
             File.WriteAllText("Offset Editor/Settings.dat", "0101\n1\n2\n3\n");
             game.Form.Dispose();
-            boxes = game.Start().Controls.OfType<CheckedListBox>().Single();
+            game.Start();
+            boxes = game.Get<CheckedListBox>("CheckBox");
             Assert.Equal(new[] { 1, 3 }, boxes.CheckedIndices.Cast<int>());
             Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), game.Get<PictureBox>("ColorBox").BackColor.ToArgb());
+            boxes.SetItemChecked(0, true);
             boxes.SelectedIndex = 0;
-            Assert.Equal("0101\n1\n2\n3\n", File.ReadAllText("Offset Editor/Settings.dat"));
+            Assert.Equal("1101\n1\n2\n3\n", File.ReadAllText("Offset Editor/Settings.dat"));
             Assert.Equal("1010\n255\n0\n0\n", File.ReadAllText("Settings.dat"));
         }
     }
@@ -76,7 +80,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             Assert.Equal(new object[] { "Dummy", "DummyArm", "DummyGun" }, game.Get<ComboBox>("comboBox1").Items.Cast<object>());
         }
     }
@@ -87,7 +91,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             Assert.Equal(new[] { "SpriteOffset", "HolsterOffset", "" }, game.Lines("OffsetNames"));
             Assert.Equal(new[] { "-8", "3", "" }, game.Lines("OffsetX"));
             Assert.Equal(new[] { "-10", "2", "" }, game.Lines("OffsetY"));
@@ -107,7 +111,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(1);
+            game.OpenTestIniAndChoose(1);
             ComboBox objects = game.Get<ComboBox>("comboBox1");
             var shown = Game.Answer(() => objects.SelectedIndex = 2, dialog => Game.Press(dialog, "OK"));
             Assert.Equal("error image not found\n./Test.rte/Gun.bmp\n./Test.rte/Gun000.bmp", ((MyErrorProvider)shown.Single()).ErrText.Text);
@@ -124,7 +128,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             game.Handle("reDraw_Tick");
             Bitmap preview = (Bitmap)game.Get<PictureBox>("ImageBox").Image;
             Assert.Equal(0, preview.GetPixel(0, 0).A);
@@ -157,7 +161,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             Button add = game.Get<Button>("button2");
             Game.Answer(add.PerformClick, dialog =>
             {
@@ -191,7 +195,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             game.PointAtRow(1);
             Assert.Equal("HolsterOffset", ((OffsetEdit)Game.Answer(() => game.Handle("Offset_Click"), Edit("5", "6")).Single()).OffsetN.Text);
             Assert.Equal(new[] { "-8", "5" }, game.Lines("OffsetX").Take(2));
@@ -216,7 +220,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             game.Handle("reDraw_Tick");
             game.Get<CheckedListBox>("CheckBox").SetItemChecked(2, true);
             game.PointAtRow(row);
@@ -247,7 +251,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             game.Get<CheckedListBox>("CheckBox").SetItemChecked(1, true);
             game.PointAtRow(1);
             game.Handle("Offset_MouseEnter");
@@ -266,7 +270,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             game.Handle("timer1_Tick");
             string list = "\tSpriteOffset" + NL + "\t\tX = -8" + NL + "\t\tY = -10" + NL + "\tHolsterOffset" + NL + "\t\tX = 3" + NL + "\t\tY = 2" + NL + NL + NL + " ";
             game.Get<Button>("button1").PerformClick();
@@ -282,7 +286,7 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.Choose(0);
+            game.OpenTestIniAndChoose(0);
             game.PointAtRow(1);
             Game.Answer(() => game.Handle("Offset_Click"), Edit("5", "6"));
             game.PointAtRow(0);
