@@ -150,7 +150,7 @@ namespace OffsetEditor
 
                 // OffsetNames, OffsetX and OffsetY are parallel line lists: the same index names
                 // one point and its two coordinates in all three.
-                if (OffsetNames.Lines[index] != "SpriteOffset")
+                if ((OffsetNames.Lines[index] != "SpriteOffset") & (OffsetNames.Lines[index] != ""))
                 {
                     
                     int spriteofX = 0;
@@ -385,8 +385,7 @@ namespace OffsetEditor
         }
 
         /// <summary>
-        /// Loads the whole definition into ini. iniB keeps a copy for SaveOffsets to take lines
-        /// inside gib blocks from.
+        /// Loads the whole definition into ini. iniB keeps a copy of it as opened.
         /// </summary>
         void OpenFile(string filename)
         {
@@ -639,7 +638,9 @@ namespace OffsetEditor
         /// </summary>
         private void reDraw_Tick(object sender, EventArgs e)
         {
-            ShowMyImage(System.Drawing.Image.FromFile(Images.Lines[1]));
+            System.Drawing.Image image = System.Drawing.Image.FromFile(Images.Lines[1]);
+            ShowMyImage(image);
+            image.Dispose();
             if ((zoom.Value > 1))
             {
                 ScaleImage(zoom.Value);
@@ -656,8 +657,6 @@ namespace OffsetEditor
             if ((saveFileDialog1.ShowDialog() 
                         == System.Windows.Forms.DialogResult.OK))
             {
-                System.IO.StreamWriter writer = new 
-                            System.IO.StreamWriter(saveFileDialog1.FileName);
                 string output = "";
 				
 				int objectIndex = 0;
@@ -719,14 +718,15 @@ namespace OffsetEditor
                                 while (offsetIndex < OffsetNames.Lines.Length)
                                 {
                                     // Skipping two lines drops the original X and Y lines that
-                                    // follow the Vector line. Matching is by name, so every entry
-                                    // with that name writes its X/Y and skips two lines again.
+                                    // follow the Vector line. The break stops at the first entry
+                                    // with that name, as in SaveOffsets.
                                     if ((OffsetNames.Lines[offsetIndex] == Parse.Lines[0]))
                                     {
                                         output = (output + ("\t\tX = " + (OffsetX.Lines[offsetIndex] + System.Environment.NewLine)));
                                         output = (output + ("\t\tY = " + (OffsetY.Lines[offsetIndex] + System.Environment.NewLine)));
                                         notFound = false;
                                         lineIndex = (lineIndex + 2);
+                                        break;
                                     }
                                     offsetIndex = (offsetIndex + 1);
                                 }
@@ -744,9 +744,15 @@ namespace OffsetEditor
                             output = (output + (ini.Lines[lineIndex] + System.Environment.NewLine));
                         }
                     }
+                    else if ((ini.Lines[lineIndex] != ""))
+                    {
+                        output = (output + (ini.Lines[lineIndex] + System.Environment.NewLine));
+                    }
                     lineIndex = (lineIndex + 1);
                 }
 
+                System.IO.StreamWriter writer = new 
+                            System.IO.StreamWriter(saveFileDialog1.FileName);
                 writer.Write(output);
                 ini.Text = output;
 
@@ -1281,8 +1287,7 @@ namespace OffsetEditor
 
         /// <summary>
         /// Regenerates ini in memory from the offset lists, writing nothing to disk. Vectors inside
-        /// a Gib block are left alone, and gib lines are taken from iniB, the copy made when the
-        /// file was opened.
+        /// a Gib block are left alone.
         /// </summary>
         void SaveOffsets()
         {
@@ -1380,7 +1385,7 @@ namespace OffsetEditor
                                 }
                                 else
                                 {
-                                    output = (output + (iniB.Lines[lineIndex] + System.Environment.NewLine));
+                                    output = (output + (ini.Lines[lineIndex] + System.Environment.NewLine));
                                 }
                             }
                         }
@@ -1393,9 +1398,13 @@ namespace OffsetEditor
                         }
                         else
                         {
-                            output = (output + (iniB.Lines[lineIndex] + System.Environment.NewLine));
+                            output = (output + (ini.Lines[lineIndex] + System.Environment.NewLine));
                         }
                     }
+                }
+                else if ((ini.Lines[lineIndex] != ""))
+                {
+                    output = (output + (ini.Lines[lineIndex] + System.Environment.NewLine));
                 }
                 lineIndex = (lineIndex + 1);
             }

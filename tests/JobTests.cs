@@ -257,6 +257,9 @@ public class JobTests
             game.Handle("Offset_MouseEnter");
             game.Handle("reDraw_Tick");
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)game.Get<PictureBox>("ImageBox").Image).GetPixel(11, 12).ToArgb());
+            game.PointAtRow(2);
+            game.Handle("reDraw_Tick");
+            Assert.Equal(Color.FromArgb(40, 60, 200), ((Bitmap)game.Get<PictureBox>("ImageBox").Image).GetPixel(11, 12));
 
             game.Handle("Offset_MouseLeave");
             game.Handle("reDraw_Tick");
@@ -286,13 +289,27 @@ public class JobTests
         using (Game game = new Game())
         {
             game.Start();
-            game.OpenTestIniAndChoose(0);
+            string ini = File.ReadAllText("Test.rte/Test.ini");
+            ToolStripMenuItem save = game.Get<ToolStripMenuItem>("saveIniToolStripMenuItem");
+            Game.Answer(() => game.Get<ToolStripMenuItem>("openIniToolStripMenuItem").PerformClick(), Game.Choose(Path.Combine(game.Dir, "Test.rte/Test.ini")));
+            Game.Answer(() => Assert.Throws<NullReferenceException>(() => save.PerformClick()), Game.Choose(Path.Combine(game.Dir, "saved.ini")));
+            Assert.False(File.Exists("saved.ini"));
+
+            game.Get<ComboBox>("comboBox1").SelectedIndex = 0;
             game.PointAtRow(1);
             Game.Answer(() => game.Handle("Offset_Click"), Edit("5", "6"));
             game.PointAtRow(0);
             Game.Answer(() => game.Handle("Offset_Click"), Edit("-9", "-10"));
-            Game.Answer(() => game.Get<ToolStripMenuItem>("saveIniToolStripMenuItem").PerformClick(), Game.Choose(Path.Combine(game.Dir, "saved.ini")));
-            string expected = File.ReadAllText("Test.rte/Test.ini").Replace("X = -8", "X = -9").Replace("X = 3\n", "X = 4\n").Replace("Y = 2\n", "Y = 6\n");
+            Game.Answer(game.Get<Button>("button2").PerformClick, dialog =>
+            {
+                alert alert = (alert)dialog;
+                alert.textBox1.Text = "HolsterOffset";
+                alert.textBox2.Text = "0";
+                alert.textBox3.Text = "0";
+                Game.Press(alert, "OK");
+            });
+            Game.Answer(save.PerformClick, Game.Choose(Path.Combine(game.Dir, "saved.ini")));
+            string expected = ini.Replace("X = -8", "X = -9").Replace("X = 3\n", "X = 4\n").Replace("Y = 2\n", "Y = 6\n");
             Assert.Equal(expected.TrimEnd('\n'), File.ReadAllText("saved.ini").TrimEnd('\n'));
         }
     }
