@@ -104,11 +104,19 @@ class Game : IDisposable
     }
 
     /// <summary>
-    /// Opens Test.rte/Test.ini through the menu and chooses the object at index.
+    /// Opens Test.rte/Test.ini through the menu.
+    /// </summary>
+    public void OpenTestIni()
+    {
+        Answer(() => Get<ToolStripMenuItem>("openIniToolStripMenuItem").PerformClick(), Choose(Path.Combine(Dir, "Test.rte/Test.ini")));
+    }
+
+    /// <summary>
+    /// Opens Test.rte/Test.ini and chooses the object at index.
     /// </summary>
     public void OpenTestIniAndChoose(int index)
     {
-        Answer(() => Get<ToolStripMenuItem>("openIniToolStripMenuItem").PerformClick(), Choose(Path.Combine(Dir, "Test.rte/Test.ini")));
+        OpenTestIni();
         Get<ComboBox>("comboBox1").SelectedIndex = index;
     }
 

@@ -155,6 +155,18 @@ public class JobTests
         }
     }
 
+    static Action<Form> Add(string name, string x, string y)
+    {
+        return dialog =>
+        {
+            alert alert = (alert)dialog;
+            alert.textBox1.Text = name;
+            alert.textBox2.Text = x;
+            alert.textBox3.Text = y;
+            Game.Press(alert, "OK");
+        };
+    }
+
     [Fact]
     public void AddOffsetAppendsThePointOnOkAndNothingOnCancel()
     {
@@ -163,14 +175,7 @@ public class JobTests
             game.Start();
             game.OpenTestIniAndChoose(0);
             Button add = game.Get<Button>("button2");
-            Game.Answer(add.PerformClick, dialog =>
-            {
-                alert alert = (alert)dialog;
-                alert.textBox1.Text = "Head";
-                alert.textBox2.Text = "1";
-                alert.textBox3.Text = "-2";
-                Game.Press(alert, "OK");
-            });
+            Game.Answer(add.PerformClick, Add("Head", "1", "-2"));
             Game.Answer(add.PerformClick, dialog => Game.Press(dialog, "Cancel"));
             Assert.Equal(new[] { "SpriteOffset", "HolsterOffset", "Head", "" }, game.Lines("OffsetNames"));
             Assert.Equal(new[] { "-8", "3", "1", "" }, game.Lines("OffsetX"));
@@ -291,7 +296,7 @@ public class JobTests
             game.Start();
             string ini = File.ReadAllText("Test.rte/Test.ini");
             ToolStripMenuItem save = game.Get<ToolStripMenuItem>("saveIniToolStripMenuItem");
-            Game.Answer(() => game.Get<ToolStripMenuItem>("openIniToolStripMenuItem").PerformClick(), Game.Choose(Path.Combine(game.Dir, "Test.rte/Test.ini")));
+            game.OpenTestIni();
             Game.Answer(() => Assert.Throws<NullReferenceException>(() => save.PerformClick()), Game.Choose(Path.Combine(game.Dir, "saved.ini")));
             Assert.False(File.Exists("saved.ini"));
 
@@ -300,14 +305,7 @@ public class JobTests
             Game.Answer(() => game.Handle("Offset_Click"), Edit("5", "6"));
             game.PointAtRow(0);
             Game.Answer(() => game.Handle("Offset_Click"), Edit("-9", "-10"));
-            Game.Answer(game.Get<Button>("button2").PerformClick, dialog =>
-            {
-                alert alert = (alert)dialog;
-                alert.textBox1.Text = "HolsterOffset";
-                alert.textBox2.Text = "0";
-                alert.textBox3.Text = "0";
-                Game.Press(alert, "OK");
-            });
+            Game.Answer(game.Get<Button>("button2").PerformClick, Add("HolsterOffset", "0", "0"));
             Game.Answer(save.PerformClick, Game.Choose(Path.Combine(game.Dir, "saved.ini")));
             string expected = ini.Replace("X = -8", "X = -9").Replace("X = 3\n", "X = 4\n").Replace("Y = 2\n", "Y = 6\n");
             Assert.Equal(expected.TrimEnd('\n'), File.ReadAllText("saved.ini").TrimEnd('\n'));
