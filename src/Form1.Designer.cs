@@ -400,7 +400,7 @@ namespace OffsetEditor
             this.ColorBox.Size = new System.Drawing.Size(50, 30);
             this.ColorBox.TabIndex = 25;
             this.ColorBox.TabStop = false;
-            this.ColorBox.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.ColorBox.Click += new System.EventHandler(this.ColorBox_Click);
             // 
             // label2
             // 

@@ -906,7 +906,7 @@ namespace OffsetEditor
         /// <summary>
         /// The chosen colour is persisted at once through SaveSettings.
         /// </summary>
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void ColorBox_Click(object sender, EventArgs e)
         {
             if ((colorDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK))
             {

@@ -68,7 +68,7 @@ public class JobTests
         {
             game.Start();
             game.Get<ColorDialog>("colorDialog1").Color = Color.Blue;
-            Game.Answer(() => game.Handle("pictureBox1_Click"), dialog => Game.Press(dialog, "OK"));
+            Game.Answer(() => game.Handle("ColorBox_Click"), dialog => Game.Press(dialog, "OK"));
             Assert.Equal(Color.Blue.ToArgb(), game.Get<PictureBox>("ColorBox").BackColor.ToArgb());
             Assert.Equal("0001\n0\n0\n255\n", File.ReadAllText("Settings.dat"));
         }
