@@ -67,13 +67,11 @@ namespace OffsetEditor
                 // dividing by zoom.Value gives back the sprite size.
                 int width = (ImageBox.Image.Width / zoom.Value);
                 int height = (ImageBox.Image.Height / zoom.Value);
-                Point mouseX = System.Windows.Forms.Cursor.Position;
                 // The 12 and 35 correct the screen cursor position into ImageBox coordinates
                 // relative to the form's Location. The clamps below keep the value inside the
                 // 300×300 box.
-                int mousePosX = ((mouseX.X - Location.X) - 12);
-                Point mouseY = System.Windows.Forms.Cursor.Position;
-                int mousePosY = ((mouseY.Y - Location.Y) - 35);
+                int mousePosX = ((System.Windows.Forms.Cursor.Position.X - Location.X) - 12);
+                int mousePosY = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 35);
                 if ((mousePosX > 300))
                 {
                     mousePosX = 300;
@@ -114,8 +112,7 @@ namespace OffsetEditor
                                 & (pointY < (ImageBox.Image.Height / zoom.Value)))
                     {
 
-                        Color mouseColor = ColorBox.BackColor;
-                        result.SetPixel(pointX, pointY, mouseColor);
+                        result.SetPixel(pointX, pointY, ColorBox.BackColor);
                     }
                 }
             }
@@ -126,21 +123,20 @@ namespace OffsetEditor
                         & (MouseMove.Text == "act"))
             {
                  
-                Point mouseY = System.Windows.Forms.Cursor.Position;
                 // Each entry in the Offset label is three text lines, 39 pixels tall. The
                 // scrollbar value is offset from its minimum of 300 to add the scrolled distance.
-                int position = ((mouseY.Y - Location.Y) - 39);
+                int position = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 39);
                 position = (position + (vScrollBar1.Value - 300));
 
-                int index = (int)((position / 39));
+                int index = (position / 39);
 
                 // Integer division already truncates, so this step moves index down one row
                 // whenever the position is not an exact multiple of 39. Offset_Click uses the same
                 // mapping, so a change must be made in both places.
-                if ((((float)position / 39d) 
+                if (((position / 39d) 
                             > index))
                 {
-                    index = (index + -1);
+                    index = (index - 1);
                 }
 
                 if ((index < 0))
@@ -201,8 +197,7 @@ namespace OffsetEditor
                         pointY = 0;
                     }
 
-                    Color mouseColor = ColorBox.BackColor;
-                    result.SetPixel(pointX, pointY, mouseColor);
+                    result.SetPixel(pointX, pointY, ColorBox.BackColor);
                 }
                 else
                 {
@@ -231,12 +226,11 @@ namespace OffsetEditor
                             pointY = 0;
                         }
 
-                        Color mouseColor = ColorBox.BackColor;
-                        result.SetPixel(pointX, pointY, mouseColor);
+                        result.SetPixel(pointX, pointY, ColorBox.BackColor);
                     }
                 }
             }
-            ImageBox.Image = (System.Drawing.Image)result; 
+            ImageBox.Image = result; 
         }
 
         /// <summary>
@@ -247,14 +241,12 @@ namespace OffsetEditor
         {
             Bitmap source = (Bitmap)fileToDisplay;
 
-            int heigth = (int)(source.Height);
-
             Bitmap result = (Bitmap)ImageBox.Image;
 
             int y = 0;
             int x = 0;
 
-            while (y < heigth)
+            while (y < source.Height)
             {
                 Color pixel = source.GetPixel(x, y);
                 if ((pixel != System.Drawing.Color.FromArgb(255, 255, 0, 255)))
@@ -266,14 +258,14 @@ namespace OffsetEditor
                 {
                     x = 0;
                     y = (y + 1);
-                    if ((y == heigth))
+                    if ((y == source.Height))
                     {
                         break;
                     }
                 }
             }
 
-            ImageBox.Image = (System.Drawing.Image)result;
+            ImageBox.Image = result;
         }
 
         /// <summary>
@@ -322,10 +314,8 @@ namespace OffsetEditor
             {
                 int size = (ImageBox.Image.Width / zoom.Value);
                 int size1 = (ImageBox.Image.Height / zoom.Value);
-                Point mouseX = System.Windows.Forms.Cursor.Position;
-                int X = ((mouseX.X - Location.X) - 12);
-                Point mouseY = System.Windows.Forms.Cursor.Position;
-                int Y = ((mouseY.Y - Location.Y) - 35);
+                int X = ((System.Windows.Forms.Cursor.Position.X - Location.X) - 12);
+                int Y = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 35);
                 if ((X > 300))
                 {
                     X = 300;
@@ -488,7 +478,7 @@ namespace OffsetEditor
             }
             if (gameFound == "1")
             {
-                if ((System.IO.File.Exists(@"./fmod.dll") ? "1" : "0") != "1")
+                if (System.IO.File.Exists(@"./fmod.dll") == false)
                 {
                    FileDisab();
                 }
@@ -556,9 +546,8 @@ namespace OffsetEditor
                 int blue = System.Convert.ToInt32(Parse.Lines[3]);
 
 
-                System.Drawing.Color pointColor = Color.FromArgb(255, red, green, 
+                ColorBox.BackColor = Color.FromArgb(255, red, green, 
                             blue);
-                ColorBox.BackColor = pointColor;
             }
         }
 
@@ -910,8 +899,7 @@ namespace OffsetEditor
         {
             if ((colorDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK))
             {
-                System.Drawing.Color mouseColor = colorDialog1.Color;
-                ColorBox.BackColor = mouseColor;
+                ColorBox.BackColor = colorDialog1.Color;
                 SaveSettings();
             }
         }
@@ -979,7 +967,7 @@ namespace OffsetEditor
                     row = (row + Scale);
                 }
             }
-            ImageBox.Image = (System.Drawing.Image)result;
+            ImageBox.Image = result;
         }
 
         private void Offset_MouseEnter(object sender, EventArgs e)
@@ -1002,11 +990,10 @@ namespace OffsetEditor
             {
                 OffsetEdit editor = new OffsetEdit();
                  
-                Point mouseY = System.Windows.Forms.Cursor.Position;
-                int position = ((mouseY.Y - Location.Y) - 39);
+                int position = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 39);
                 position = (position + (vScrollBar1.Value - 300));
                 int index = (position / 39);
-                if (((float)position / 39d) > index)
+                if ((position / 39d) > index)
                 {
                     index = (index - 1);
                 }
@@ -1131,11 +1118,10 @@ namespace OffsetEditor
             }
             else
             {
-                Point mouseY = System.Windows.Forms.Cursor.Position;
-                int position = ((mouseY.Y - Location.Y) - 39);
+                int position = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 39);
                 position = (position + (vScrollBar1.Value - 300));
                 int index = (position / 39);
-                if (((float)position / 39d) > index)
+                if ((position / 39d) > index)
                 {
                     index = (index - 1);
                 }
@@ -1170,10 +1156,10 @@ namespace OffsetEditor
                 text = text.Replace("Y", "");
                 text = text.Replace(":", "\n");
                 Parse.Text = text;
-                int spriteX = System.Convert.ToInt32(Parse.Lines[1] + "");
-                int spriteY = System.Convert.ToInt32(Parse.Lines[2] + "");
-                int pointX = System.Convert.ToInt32(Parse.Lines[3] + "");
-                int pointY = System.Convert.ToInt32(Parse.Lines[4] + "");
+                int spriteX = System.Convert.ToInt32(Parse.Lines[1]);
+                int spriteY = System.Convert.ToInt32(Parse.Lines[2]);
+                int pointX = System.Convert.ToInt32(Parse.Lines[3]);
+                int pointY = System.Convert.ToInt32(Parse.Lines[4]);
                 int index = System.Convert.ToInt32(VectorOfImage.Text);
                 Parse.Text = "";
                 // An ordinary point takes the position relative to SpriteOffset (SX, SY).
