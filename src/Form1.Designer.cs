@@ -69,7 +69,7 @@ namespace OffsetEditor
             this.ColorBox = new System.Windows.Forms.PictureBox();
             this.label2 = new System.Windows.Forms.Label();
             this.colorDialog1 = new System.Windows.Forms.ColorDialog();
-            this.MouseMove = new System.Windows.Forms.TextBox();
+            this.MouseOverOffset = new System.Windows.Forms.TextBox();
             this.VectorOfImage = new System.Windows.Forms.TextBox();
             this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ImageBox)).BeginInit();
@@ -416,13 +416,13 @@ namespace OffsetEditor
             this.colorDialog1.Color = System.Drawing.Color.Lime;
             this.colorDialog1.FullOpen = true;
             // 
-            // MouseMove
+            // MouseOverOffset
             // 
-            this.MouseMove.Location = new System.Drawing.Point(491, 358);
-            this.MouseMove.Name = "MouseMove";
-            this.MouseMove.Size = new System.Drawing.Size(17, 20);
-            this.MouseMove.TabIndex = 28;
-            this.MouseMove.Visible = false;
+            this.MouseOverOffset.Location = new System.Drawing.Point(491, 358);
+            this.MouseOverOffset.Name = "MouseOverOffset";
+            this.MouseOverOffset.Size = new System.Drawing.Size(17, 20);
+            this.MouseOverOffset.TabIndex = 28;
+            this.MouseOverOffset.Visible = false;
             // 
             // VectorOfImage
             // 
@@ -438,7 +438,7 @@ namespace OffsetEditor
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(517, 443);
             this.Controls.Add(this.VectorOfImage);
-            this.Controls.Add(this.MouseMove);
+            this.Controls.Add(this.MouseOverOffset);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.ColorBox);
             this.Controls.Add(this.StartImageInit);
@@ -527,7 +527,7 @@ namespace OffsetEditor
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.PictureBox ColorBox;
         private System.Windows.Forms.ColorDialog colorDialog1;
-        private System.Windows.Forms.TextBox MouseMove;
+        private System.Windows.Forms.TextBox MouseOverOffset;
         private System.Windows.Forms.TextBox VectorOfImage;
     }
 }

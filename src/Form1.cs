@@ -120,7 +120,7 @@ namespace OffsetEditor
             // mouse is over the Offset label. Offset_MouseEnter and Offset_MouseLeave set and
             // clear "act".
             if ((CheckBox.GetItemChecked(1) == true) 
-                        & (MouseMove.Text == "act"))
+                        & (MouseOverOffset.Text == "act"))
             {
                  
                 // Each entry in the Offset label is three text lines, 39 pixels tall. The
@@ -287,13 +287,13 @@ namespace OffsetEditor
 
             // The label moves up by the distance scrolled past the minimum of 300.
             Offset.Location = new Point(0, (300 - vScrollBar1.Value));
-            string spriteOF = "";
+            string offsetText = "";
             int count = 0;
             // Stops one short of Length because every list ends with "\n", which leaves an empty
             // last line.
             while (count < (OffsetNames.Lines.Length - 1))
             {
-                spriteOF += ("\t" +
+                offsetText += ("\t" +
                             (OffsetNames.Lines[count] + 
                             (System.Environment.NewLine 
                             + ("\t\tX = " 
@@ -306,44 +306,44 @@ namespace OffsetEditor
 
             // The same text is what "Copy Offsets" and "Save vectors" output, so this format is
             // the export format.
-            spriteOF += (System.Environment.NewLine + System.Environment.NewLine);
+            offsetText += (System.Environment.NewLine + System.Environment.NewLine);
 
-            Offset.Text = spriteOF;
+            Offset.Text = offsetText;
 
             if ((VectorOfImage.Text != ""))
             {
-                int size = (ImageBox.Image.Width / zoom.Value);
-                int size1 = (ImageBox.Image.Height / zoom.Value);
-                int X = ((System.Windows.Forms.Cursor.Position.X - Location.X) - 12);
-                int Y = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 35);
-                if ((X > 300))
+                int width = (ImageBox.Image.Width / zoom.Value);
+                int height = (ImageBox.Image.Height / zoom.Value);
+                int mousePosX = ((System.Windows.Forms.Cursor.Position.X - Location.X) - 12);
+                int mousePosY = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 35);
+                if ((mousePosX > 300))
                 {
-                    X = 300;
+                    mousePosX = 300;
                 }
-                if ((Y > 300))
+                if ((mousePosY > 300))
                 {
-                    Y = 300;
+                    mousePosY = 300;
                 }
-                if ((X < 0))
+                if ((mousePosX < 0))
                 {
-                    X = 0;
+                    mousePosX = 0;
                 }
-                if ((Y < 0))
+                if ((mousePosY < 0))
                 {
-                    Y = 0;
+                    mousePosY = 0;
                 }
                 // Uses the same box-to-sprite mapping as ShowMyImage, but negated, so posX and
                 // posY follow the SpriteOffset sign convention.
-                int posX = ((((zoom.Value * size) 
+                int posX = ((((zoom.Value * width) 
                             / 2) 
-                            + X) 
+                            + mousePosX) 
                             - 157);
-                posX = -((int)((int)(posX / ((zoom.Value * size) / 300d)) * (size / 300d)));
-                int posY = ((((zoom.Value * size1) 
+                posX = -((int)((int)(posX / ((zoom.Value * width) / 300d)) * (width / 300d)));
+                int posY = ((((zoom.Value * height) 
                             / 2) 
-                            + Y) 
+                            + mousePosY) 
                             - 170);
-                posY = -((int)((int)(posY / ((zoom.Value * size1) / 300d)) * (size1 / 300d)));
+                posY = -((int)((int)(posY / ((zoom.Value * height) / 300d)) * (height / 300d)));
                 int spriteofX = 0;
                 int spriteofY = 0;
 				int spriteIndex = 0;
@@ -972,12 +972,12 @@ namespace OffsetEditor
 
         private void Offset_MouseEnter(object sender, EventArgs e)
         {
-            MouseMove.Text = "act";
+            MouseOverOffset.Text = "act";
         }
 
         private void Offset_MouseLeave(object sender, EventArgs e)
         {
-            MouseMove.Text = "";
+            MouseOverOffset.Text = "";
         }
 
         /// <summary>
