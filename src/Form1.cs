@@ -124,9 +124,9 @@ namespace OffsetEditor
             {
                  
                 // Each entry in the Offset label is three text lines, 39 pixels tall. The
-                // scrollbar value is offset from its minimum of 300 to add the scrolled distance.
+                // scrollbar value is offset from its minimum to add the scrolled distance.
                 int position = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 39);
-                position = (position + (vScrollBar1.Value - 300));
+                position = (position + (vScrollBar1.Value - vScrollBar1.Minimum));
 
                 int index = (position / 39);
 
@@ -285,8 +285,8 @@ namespace OffsetEditor
                 vScrollBar1.Maximum = vScrollBar1.Minimum;
             }
 
-            // The label moves up by the distance scrolled past the minimum of 300.
-            Offset.Location = new Point(0, (300 - vScrollBar1.Value));
+            // The label moves up by the distance scrolled past the minimum.
+            Offset.Location = new Point(0, (vScrollBar1.Minimum - vScrollBar1.Value));
             string offsetText = "";
             int count = 0;
             // Stops one short of Length because every list ends with "\n", which leaves an empty
@@ -991,7 +991,7 @@ namespace OffsetEditor
                 OffsetEdit editor = new OffsetEdit();
                  
                 int position = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 39);
-                position = (position + (vScrollBar1.Value - 300));
+                position = (position + (vScrollBar1.Value - vScrollBar1.Minimum));
                 int index = (position / 39);
                 if ((position / 39d) > index)
                 {
@@ -1119,7 +1119,7 @@ namespace OffsetEditor
             else
             {
                 int position = ((System.Windows.Forms.Cursor.Position.Y - Location.Y) - 39);
-                position = (position + (vScrollBar1.Value - 300));
+                position = (position + (vScrollBar1.Value - vScrollBar1.Minimum));
                 int index = (position / 39);
                 if ((position / 39d) > index)
                 {
